@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.Http;
 using PetaPoco;
 using DaldeVan.Models;
-using DBConnectionString;
 
 namespace DaldeVan.Controllers
 {

@@ -1,0 +1,8 @@
+namespace DaldeVan.Models
+{
+    public class myMailMessage
+    {
+        public string To;
+        public string Link;
+    }
+}
