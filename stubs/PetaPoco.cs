@@ -1,4 +1,4 @@
-// Stand-in for PetaPoco, which no registry here serves: hands Database and Sql on to NPoco, its fork.
+// Stand-in for PetaPoco, which no registry here serves: Database and Sql on NPoco.
 using System.Data.Common;
 
 namespace PetaPoco

@@ -26,16 +26,13 @@ namespace SqlServer
 
     public class StandInCommand : SqliteCommand
     {
-        // EXEC uspUpsertUser @name =@N, ... becomes an upsert of the same names and parameters.
+        // EXEC uspUpsertUser @name =@N, ... becomes INSERT OR REPLACE.
         public override int ExecuteNonQuery()
         {
-            var call = Regex.Match(CommandText, @"EXEC\s+uspUpsertUser\s(.*)", RegexOptions.Singleline);
-            if (call.Success)
-            {
-                var args = call.Groups[1].Value;
+            var args = Regex.Match(CommandText, @"EXEC\s+uspUpsertUser\s(.*)").Groups[1].Value;
+            if (args != "")
                 CommandText = "INSERT OR REPLACE INTO [User] (" + Regex.Replace(args, @"@+(\w+)\s*=\s*@\w+", "$1") +
                     ") VALUES (" + Regex.Replace(args, @"@+\w+\s*=\s*", "") + ")";
-            }
             return base.ExecuteNonQuery();
         }
     }
