@@ -22,7 +22,7 @@ namespace DaldeVan.Controllers
            
             message.Body = "<a href='" + myMessage.Link + "'>Click</a>";
            
-                var smtp = new SmtpClient("smtp.gmail.com")
+                var smtp = new SmtpClient(Properties.Settings.Default.smtpHost)
                 {
                     UseDefaultCredentials = false,
                     EnableSsl = true,

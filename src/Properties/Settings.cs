@@ -11,5 +11,8 @@ namespace DaldeVan.Properties
 
         [ApplicationScopedSetting, DefaultSettingValue("SqlServerStandIn")]
         public string providerName => (string)this["providerName"];
+
+        [ApplicationScopedSetting, DefaultSettingValue("localhost")]
+        public string smtpHost => (string)this["smtpHost"];
     }
 }
