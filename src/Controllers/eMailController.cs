@@ -20,7 +20,7 @@ namespace DaldeVan.Controllers
             message.From = new MailAddress("welcome.sender@shop.example");
             message.IsBodyHtml = true;
            
-            message.Body = "<a href='" + myMessage.Link + "'>Click</a>";
+            message.Body = "<a href='" + WebUtility.HtmlEncode(myMessage.Link) + "'>Click</a>";
            
                 var smtp = new SmtpClient(Properties.Settings.Default.smtpHost)
                 {

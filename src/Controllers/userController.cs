@@ -54,6 +54,7 @@ namespace DaldeVan.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
 
             var response = Request.CreateResponse(HttpStatusCode.Created, incomingUser);
